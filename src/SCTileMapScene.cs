@@ -25,7 +25,7 @@ namespace StarChef
             // again in the own-terrain branch.
             SCStarChefDelegate.Instance().initSegTar();
             
-            if (SCStarChefDelegate.Instance().isSegTarInitialized() && (SCUserScene.SCUserSceneMyTerrain == SCUserSceneManager.Instance().GetCurrentUserScene()))
+            if (SCStarChefDelegate.Instance().isSegTarInitialized() && (SCUserSceneTag.eSCUserSceneSelf == SCUserSceneManager.Instance().GetCurrentUserScene()))
                 SCEventManager.Instance.SendSegTarVirtualCurrencyData();
             
             // Outside traffic is scheduled 40 seconds out, so it appears after the startup dialogs
@@ -39,22 +39,20 @@ namespace StarChef
             SCGameObjectManager.Instance.ShowRestaurantLikeTrophy(false);
             SCHelpRequestManager.Instance.GetAllHelpRequests();
             
+            string music = SCDefaults.kDefaultMusic;
             if (!PlayerPrefsManager.Instance().IsThemeMusicEnabled())
             {
-                // This assignment overwrites the shared default music. A later read of
-                // kDefaultMusic keeps the normal track even if theme music is enabled again in the
-                // same session.
-                SCDefaults.kDefaultMusic = SCDefaults.kNormalMusic;
+                music = SCDefaults.kNormalMusic;
             }
-            SCAudioManager.SC_PLAY_MUSIC(SCDefaults.kDefaultMusic);
+            SCAudioManager.SC_PLAY_MUSIC(music);
             yield return new WaitForSeconds(durInSec);
             // The scene and level are read once here. Every branch below uses these values, even
             // though some checks read the current scene again.
-            SCUserScene currentUserScene = SCUserSceneManager.Instance().GetCurrentUserScene();
+            SCUserSceneTag currentUserScene = SCUserSceneManager.Instance().GetCurrentUserScene();
             uint currentLevel = SCUserDetailsManager.Instance.GetCurrentLevelNumber();
             
             CheckAndShowCateringBoard();
-            if (SCUserScene.SCUserSceneMyTerrain == currentUserScene) //Show Collectible collected dialog.
+            if (SCUserSceneTag.eSCUserSceneSelf == currentUserScene) //Show Collectible collected dialog.
             {
                 uint collectibleToBeCollected = SCCollectiblesConfigManager.Instance().GetCollectibleToBeCollectedId();
                 int collectibleAmount = SCCollectiblesConfigManager.Instance().GetCollectibleToBeCollectedAmount();
@@ -255,7 +253,7 @@ namespace StarChef
                 CTimeManager.Instance().PerformSelectorOnObjectAfterDelay(new CSelector(PanToWorkshopBuildingIfYetToUnlock), this, 2.0f);
 
                 //Hack to refresh cached Play in Luxury data, so we don't get stale string resources as displayed by Apple
-                if (mDoesPilNeedsDataRefetch && SCUserDetailsManager.Instance.GetCurrentUserLevelNumber() >= SCGameVariablesConfigManager.Instance().GetPlayInLuxuryIntroLevel()) {
+                if (mDoesPilNeedsDataRefetch && SCUserDetailsManager.Instance.GetCurrentLevelNumber() >= SCGameVariablesConfigManager.Instance().GetPlayInLuxuryIntroLevel()) {
                     SCPlayInLuxuryManager.Instance().RefetchIAPSubscriptionProducts();
                 }
 
@@ -379,7 +377,7 @@ namespace StarChef
             // The chef store view is refreshed from cached data before the fetch below replaces it
             // through the same callback.
             ChefStoreItemsUpdated(null);
-            if (currentLevel >= 9 && currentUserScene == SCUserScene.SCUserSceneMyTerrain)
+            if (currentLevel >= 9 && currentUserScene == SCUserSceneTag.eSCUserSceneSelf)
             {
                 if (!isInstant && !SCGameVariablesConfigManager.Instance().IsChefStoreDisabled())
                 {
@@ -423,7 +421,7 @@ namespace StarChef
             yield return new WaitForSeconds(durInSec);
             
             CheckAndCallTutorialCallback();
-            if (SCUserScene.SCUserSceneMyTerrain == SCUserSceneManager.Instance().GetCurrentUserScene())
+            if (SCUserSceneTag.eSCUserSceneSelf == SCUserSceneManager.Instance().GetCurrentUserScene())
             {
                 // On the player's own terrain, the zoom waits until the "check the buildings"
                 // tutorial step is done, so it does not interfere with earlier tutorial camera
@@ -457,7 +455,7 @@ namespace StarChef
             SCUnityAnimationController.Instance().CanCloneNewObjectInUpdate = true;
             // Profile pictures are shown only on the player's own terrain and removed on any other
             // scene, so a friend's view does not keep them.
-            if (SCUserSceneManager.Instance().GetCurrentUserScene() == SCUserScene.SCUserSceneMyTerrain)
+            if (SCUserSceneManager.Instance().GetCurrentUserScene() == SCUserSceneTag.eSCUserSceneSelf)
             {
                 SCGameObjectManager.Instance.CheckAndShowAcademyProfilePic();
                 SCGameObjectManager.Instance.CheckAndShowWorkshopProfilePic();

@@ -22,7 +22,7 @@ namespace StarChef
             // Kept tiny on purpose. Raising it delays every later stage, because the waits add up
             // along the whole chain.
             float durInSec = 0.0001f;
-            if (SCUserSceneManager.Instance().GetCurrentUserScene() == UserSceneType.eMain)
+            if (SCUserSceneManager.Instance().GetCurrentUserScene() == SCUserSceneTag.eSCUserSceneSelf)
             {
                 SCTutorialManager.Instance().CheckAndUpdateCompletedTutorialList();
                 MakeCaterTruckBtnInvisible();
@@ -172,7 +172,7 @@ namespace StarChef
                         SCUserDetailsManager.Instance.AddToGoodiesCount(extraGoodies);
                         // The animation is skipped when no interface scene is registered, but the
                         // count has already been added above.
-                        SCUserInterfaceScene mUserInterfaceScene = SCUserInterfaceManager.Instance().GetUserInterfaceScene();
+                        UserInterfaceScene mUserInterfaceScene = SCUserInterfaceManager.Instance().GetUserInterfaceScene();
                         if (mUserInterfaceScene != null)
                             mUserInterfaceScene.ShowGoodiesCollectionAnimation(extraGoodies);
                     }
@@ -275,7 +275,7 @@ namespace StarChef
         public void GameLoadingCompleted()
         {
             
-            if (SCUserSceneManager.Instance().GetCurrentUserScene() == UserSceneType.eMain)
+            if (SCUserSceneManager.Instance().GetCurrentUserScene() == SCUserSceneTag.eSCUserSceneSelf)
             {
                 SCTutorialManager.Instance().CheckAndUpdateCompletedTutorialList();
                 MakeCaterTruckBtnInvisible();
@@ -384,7 +384,7 @@ namespace StarChef
                     if (extraGoodies > 0)
                     {
                         SCUserDetailsManager.Instance.AddToGoodiesCount(extraGoodies);
-                        SCUserInterfaceScene mUserInterfaceScene = SCUserInterfaceManager.Instance().GetUserInterfaceScene();
+                        UserInterfaceScene mUserInterfaceScene = SCUserInterfaceManager.Instance().GetUserInterfaceScene();
                         if (mUserInterfaceScene != null)
                             mUserInterfaceScene.ShowGoodiesCollectionAnimation(extraGoodies);
                     }
@@ -463,7 +463,7 @@ namespace StarChef
         /// </summary>
         public void CheckReferRewards()
         {
-            if(SCUserSceneManager.Instance().GetCurrentUserScene() == UserSceneType.eMain && SCUserStateManager.Instance.IsVisitingOthersRestaurent() == false)
+            if(SCUserSceneManager.Instance().GetCurrentUserScene() == SCUserSceneTag.eSCUserSceneSelf && SCUserStateManager.Instance.IsVisitingOthersRestaurent() == false)
             {
                 if(SCReferralLinkManager.Instance().mIsRewardFetched == false)
                     SCReferralLinkManager.Instance().LoadReferralRewards(RewardLoadComplete);
@@ -479,7 +479,7 @@ namespace StarChef
         public void RewardLoadComplete()
         {
             ReferRewardType rewardType = ReferRewardType.eNone;
-            SCUserInterfaceScene mUserInterfaceScene = SCUserInterfaceManager.Instance().GetUserInterfaceScene();
+            UserInterfaceScene mUserInterfaceScene = SCUserInterfaceManager.Instance().GetUserInterfaceScene();
 
             if (SCReferralLinkManager.Instance().GetInstallReward() > 0)
             {
@@ -510,7 +510,7 @@ namespace StarChef
                 mChefHatsPanel.ApplyTextConfig();
                 mChefHatsPanel.SetDefaultChefHats();
             }
-            if (SCUserSceneManager.Instance().GetCurrentUserScene() == UserSceneType.eMain)
+            if (SCUserSceneManager.Instance().GetCurrentUserScene() == SCUserSceneTag.eSCUserSceneSelf)
             {
                 SCEventManager.Instance.CheckAndSetInitialPayerStatusCustomDimension();
                 SCEventManager.Instance.CheckAndSetInitialDailyChallengeCustomDimension();
