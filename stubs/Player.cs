@@ -9,8 +9,18 @@ public static class Player
 {
     public static void Main(string[] inArgs)
     {
-        SCUserStateManager.Instance.LoadUserState(File.ReadAllLines(inArgs[0]));
+        Play(File.ReadAllLines(inArgs[0]));
+    }
+
+    public static void Play(string[] inSavedGame)
+    {
+        SCUserStateManager.Instance.LoadUserState(inSavedGame);
         new GameObject("SceneHandler").AddComponent<SceneHandler>();
+        RunFrames();
+    }
+
+    public static void RunFrames()
+    {
         while (MonoBehaviour.RunFrame(1.0f / 30.0f))
         {
         }

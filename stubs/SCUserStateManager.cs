@@ -77,12 +77,7 @@ namespace StarChef
             {
                 return lProperty.GetValue(null);
             }
-            MethodInfo lMethod = inType.GetMethod("Instance", BindingFlags.Public | BindingFlags.Static, Type.EmptyTypes);
-            if (lMethod != null)
-            {
-                return lMethod.Invoke(null, null);
-            }
-            return inType.GetField("Instance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            return inType.GetMethod("Instance", BindingFlags.Public | BindingFlags.Static, Type.EmptyTypes).Invoke(null, null);
         }
 
         private static object ToValue(string inText, Type inType)

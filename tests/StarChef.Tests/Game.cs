@@ -55,16 +55,7 @@ namespace StarChef.Tests
         // Reads the saved game's lines, loads the scene and runs every frame and delayed call.
         public static void Load(params string[] inLines)
         {
-            SCUserStateManager.Instance.LoadUserState(inLines);
-            new GameObject("SceneHandler").AddComponent<SceneHandler>();
-            RunFrames();
-        }
-
-        public static void RunFrames()
-        {
-            while (MonoBehaviour.RunFrame(1.0f / 30.0f))
-            {
-            }
+            Player.Play(inLines);
         }
 
         public static UserInterfaceScene Interface

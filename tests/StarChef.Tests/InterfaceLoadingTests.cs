@@ -69,7 +69,7 @@ namespace StarChef.Tests
             Game.Load();
             SCVIPManager.Instance.SetVIPTimeActive(true);
             Game.Interface.GameLoadingCompleted();
-            Game.RunFrames();
+            Player.RunFrames();
 
             Assert.False(Game.Interface.mShouldShowVIPCrown);
             Assert.Equal(1, Game.Count("UserInterfaceScene.CheckAndShowGPGSorFacebookReminderDialog"));
@@ -145,7 +145,7 @@ namespace StarChef.Tests
             Game.Load();
             float lNow = Time.time;
             Game.Interface.UpdateUserInterfaceSceneOnEnteringNewLevel();
-            Game.RunFrames();
+            Player.RunFrames();
 
             Assert.Equal(1, Game.Count("UserInterfaceScene.CheckCanRateApp"));
             Assert.InRange(Game.TimeOf("UserInterfaceScene.CheckAndShowExistingPayerVIPTutorial") - lNow, 1.0f, 1.1f);
