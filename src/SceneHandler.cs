@@ -41,6 +41,9 @@ namespace StarChef
             lInterface.mSocialButtonInitPos = lInterface.mSocialButton.transform.localPosition;
             lInterface.mSettingButtonInitPos = lInterface.mSettingButton.transform.localPosition;
             lInterface.mRedesignBtnInitPos = lInterface.mRedesignBtn.transform.localPosition;
+            lInterface.mMailToUsBtnInitPos = lInterface.mMailToUsButton.transform.localPosition;
+            lInterface.mNewsBtnInitPos = lInterface.mNewsLetterButton.transform.localPosition;
+            lInterface.mReferFriendBtnInitPos = lInterface.mReferFriendButton.transform.localPosition;
             lInterface.mSocialRequestIcon = new GameObject("SocialRequestIcon");
             lInterface.mChefHatsPanel = new SCChefHatsPanel();
             lInterface.mBoosterPackPanelRef = new SCBoosterPackPanel();

@@ -558,7 +558,8 @@ namespace StarChef
         /// gap. Refer friend is placed one gap left of mail, the same slot as the hidden news
         /// button. For example, with settings at 300, redesign at 200 and social at 400, the gap is
         /// 100, so settings goes to 400, redesign to 300, mail to 200, and news and refer friend
-        /// both to 100.
+        /// both to 100. At or above the unlock level, the moved buttons go back to their initial
+        /// positions.
         /// </summary>
         public void ShowBottomUIAnimation()
         {
@@ -590,6 +591,11 @@ namespace StarChef
             {
                 mSocialBtnObj.SetIsVisible(true);
                 mNewsBtnObj.SetIsVisible(true);
+                mSettingBtnObj.transform.localPosition = mSettingButtonInitPos;
+                mRedesignBtnObj.transform.localPosition = mRedesignBtnInitPos;
+                mMailToUsBtnObj.transform.localPosition = mMailToUsBtnInitPos;
+                mNewsBtnObj.transform.localPosition = mNewsBtnInitPos;
+                mReferFriendBtnObj.transform.localPosition = mReferFriendBtnInitPos;
             }
             // Redesign, settings and mail are shown at every level.
             mRedesignBtnObj.SetIsVisible(true);

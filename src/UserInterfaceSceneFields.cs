@@ -23,6 +23,9 @@ namespace StarChef
         public Vector3 mSettingButtonInitPos;
         public Vector3 mRedesignBtnInitPos;
         public Vector3 mSocialButtonInitPos;
+        public Vector3 mMailToUsBtnInitPos;
+        public Vector3 mNewsBtnInitPos;
+        public Vector3 mReferFriendBtnInitPos;
 
         public SCBoosterPackPanel mBoosterPackPanelRef;
         public SCChefHatsPanel mChefHatsPanel;

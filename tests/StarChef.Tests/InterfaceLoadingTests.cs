@@ -140,6 +140,20 @@ namespace StarChef.Tests
         }
 
         [Fact]
+        public void LevellingUpPastTheSocialLevelPutsTheBottomBarBack()
+        {
+            Game.Load("SCUserDetailsManager.mCurrentLevel = 5");
+            SCUserDetailsManager.Instance.mCurrentLevel = 6;
+            Game.Interface.UpdateUserInterfaceSceneOnEnteringNewLevel();
+
+            UserInterfaceScene lInterface = Game.Interface;
+            Assert.Equal(new[] { 400.0f, 300.0f, 200.0f, 100.0f, 0.0f, -100.0f }, new[] { lInterface.mSocialButton.transform.localPosition.x,
+                lInterface.mSettingButton.transform.localPosition.x, lInterface.mRedesignBtn.transform.localPosition.x,
+                lInterface.mMailToUsButton.transform.localPosition.x, lInterface.mNewsLetterButton.transform.localPosition.x,
+                lInterface.mReferFriendButton.transform.localPosition.x });
+        }
+
+        [Fact]
         public void EnteringANewLevelRunsItsChecksAndTheTutorialsASecondLater()
         {
             Game.Load();
