@@ -96,31 +96,31 @@ namespace StarChef
                 // the credit and newsletter steps but not the daily collectible or reminders.
                 if (currentLevel > 6)
                 {
-                    bool state = false;
+                    bool hasBookingCounter = false;
                     List<SCGameObject> allBookingCounterObjects = SCGameObjectManager.Instance.GetGameObjectsOfEntitySubType(SCGameEntityTypes.eSCGameEntityTypeTerrain, SCTerrainItemSubTypes.eInteriorTurquoiseDoorSubType); 
-                    List<SCGameObject> allBookingCounterObjects2 = SCGameObjectManager.Instance.GetGameObjectsOfEntitySubType(SCGameEntityTypes.eSCGameEntityTypeTerrain, SCTerrainItemSubTypes.eRestStallHConcessionType);
-                    List<SCGameObject> allBookingCounterObjects3 = SCGameObjectManager.Instance.GetGameObjectsOfEntitySubType(SCGameEntityTypes.eSCGameEntityTypeTerrain, SCTerrainItemSubTypes.eInteriorRedDoorSubType);
-                    List<SCGameObject> allBookingCounterObjects4 = SCGameObjectManager.Instance.GetGameObjectsOfEntitySubType(SCGameEntityTypes.eSCGameEntityTypeTerrain, SCTerrainItemSubTypes.eRestStallSConcessionType);
+                    List<SCGameObject> hConcessionStallObjects = SCGameObjectManager.Instance.GetGameObjectsOfEntitySubType(SCGameEntityTypes.eSCGameEntityTypeTerrain, SCTerrainItemSubTypes.eRestStallHConcessionType);
+                    List<SCGameObject> redDoorObjects = SCGameObjectManager.Instance.GetGameObjectsOfEntitySubType(SCGameEntityTypes.eSCGameEntityTypeTerrain, SCTerrainItemSubTypes.eInteriorRedDoorSubType);
+                    List<SCGameObject> sConcessionStallObjects = SCGameObjectManager.Instance.GetGameObjectsOfEntitySubType(SCGameEntityTypes.eSCGameEntityTypeTerrain, SCTerrainItemSubTypes.eRestStallSConcessionType);
                     // All four booking-counter subtypes are merged into one list. Only its count
                     // matters: if any one already exists, no new collectible is placed.
-                    allBookingCounterObjects.InsertRange(allBookingCounterObjects.Count, allBookingCounterObjects3);
-                    allBookingCounterObjects.InsertRange(allBookingCounterObjects.Count, allBookingCounterObjects2);
-                    allBookingCounterObjects.InsertRange(allBookingCounterObjects.Count, allBookingCounterObjects4);
+                    allBookingCounterObjects.InsertRange(allBookingCounterObjects.Count, redDoorObjects);
+                    allBookingCounterObjects.InsertRange(allBookingCounterObjects.Count, hConcessionStallObjects);
+                    allBookingCounterObjects.InsertRange(allBookingCounterObjects.Count, sConcessionStallObjects);
                     if (allBookingCounterObjects.Count > 0)
                     {
-                        state = true;
+                        hasBookingCounter = true;
                     }
-                    if (!state)
+                    if (!hasBookingCounter)
                     {
                         // A value of 0 means no daily-login collectible can be shown. A non-zero
                         // value is passed through as the amount.
-                        uint dayLure = SCCollectiblesConfigManager.Instance().CanShowCollectible(SCCollectibleTasks.eSCCollectibleDailyLogin);
+                        uint dailyLoginAmount = SCCollectiblesConfigManager.Instance().CanShowCollectible(SCCollectibleTasks.eSCCollectibleDailyLogin);
                         if (SCGameVariablesConfigManager.Instance().GetIsHalloweenThemeActive())
                         {
                             // While the Halloween theme is active, the daily collectible is
                             // skipped once the Halloween coroutine has started, so the two do not
                             // both place an item.
-                            if (dayLure != 0 && !SCUserDetailsManager.Instance.GetHalloweeenCoroutuineStarted())
+                            if (dailyLoginAmount != 0 && !SCUserDetailsManager.Instance.GetHalloweeenCoroutuineStarted())
                             {
                                 // Random.value lies in [0,1], so this gives 0, 1 or 2, and 3 only
                                 // in the rare case value is exactly 1. Any value above 0 picks the
@@ -133,51 +133,51 @@ namespace StarChef
                                     // concession stall subtype from the same pair.
                                     if (SCCollectiblesConfigManager.Instance().IsGiftFree(SCCollectibleTasks.eSCCollectibleDailyLogin))
                                     {
-                                        ShowCollectible((int)SCTerrainItemSubTypes.eInteriorRedDoorSubType, SCCollectiblesConfigManager.eCollectible_DailyLogin, dayLure);
+                                        ShowCollectible((int)SCTerrainItemSubTypes.eInteriorRedDoorSubType, SCCollectiblesConfigManager.eCollectible_DailyLogin, dailyLoginAmount);
                                     }
                                     else
                                     {
-                                        ShowCollectible((int)SCTerrainItemSubTypes.eRestStallSConcessionType, SCCollectiblesConfigManager.eCollectible_DailyLogin, dayLure);
+                                        ShowCollectible((int)SCTerrainItemSubTypes.eRestStallSConcessionType, SCCollectiblesConfigManager.eCollectible_DailyLogin, dailyLoginAmount);
                                     }
                                 }
                                 else
                                 {
                                     if (SCCollectiblesConfigManager.Instance().IsGiftFree(SCCollectibleTasks.eSCCollectibleDailyLogin))
                                     {
-                                        ShowCollectible((int)SCTerrainItemSubTypes.eInteriorTurquoiseDoorSubType, SCCollectiblesConfigManager.eCollectible_DailyLogin, dayLure);
+                                        ShowCollectible((int)SCTerrainItemSubTypes.eInteriorTurquoiseDoorSubType, SCCollectiblesConfigManager.eCollectible_DailyLogin, dailyLoginAmount);
                                     }
                                     else
                                     {
-                                        ShowCollectible((int)SCTerrainItemSubTypes.eRestStallHConcessionType, SCCollectiblesConfigManager.eCollectible_DailyLogin, dayLure);
+                                        ShowCollectible((int)SCTerrainItemSubTypes.eRestStallHConcessionType, SCCollectiblesConfigManager.eCollectible_DailyLogin, dailyLoginAmount);
                                     }
                                 }
                             }
                         }
                         else
                         {
-                            if (dayLure != 0)
+                            if (dailyLoginAmount != 0)
                             {
                                 int rand = (int)(UnityEngine.Random.value * 3);
                                 if (rand > 0)
                                 {
                                     if (SCCollectiblesConfigManager.Instance().IsGiftFree(SCCollectibleTasks.eSCCollectibleDailyLogin))
                                     {
-                                        ShowCollectible((int)SCTerrainItemSubTypes.eInteriorRedDoorSubType, SCCollectiblesConfigManager.eCollectible_DailyLogin, dayLure);
+                                        ShowCollectible((int)SCTerrainItemSubTypes.eInteriorRedDoorSubType, SCCollectiblesConfigManager.eCollectible_DailyLogin, dailyLoginAmount);
                                     }
                                     else
                                     {
-                                        ShowCollectible((int)SCTerrainItemSubTypes.eRestStallSConcessionType, SCCollectiblesConfigManager.eCollectible_DailyLogin, dayLure);
+                                        ShowCollectible((int)SCTerrainItemSubTypes.eRestStallSConcessionType, SCCollectiblesConfigManager.eCollectible_DailyLogin, dailyLoginAmount);
                                     }
                                 }
                                 else
                                 {
                                     if (SCCollectiblesConfigManager.Instance().IsGiftFree(SCCollectibleTasks.eSCCollectibleDailyLogin))
                                     {
-                                        ShowCollectible((int)SCTerrainItemSubTypes.eInteriorTurquoiseDoorSubType, SCCollectiblesConfigManager.eCollectible_DailyLogin, dayLure);
+                                        ShowCollectible((int)SCTerrainItemSubTypes.eInteriorTurquoiseDoorSubType, SCCollectiblesConfigManager.eCollectible_DailyLogin, dailyLoginAmount);
                                     }
                                     else
                                     {
-                                        ShowCollectible((int)SCTerrainItemSubTypes.eRestStallHConcessionType, SCCollectiblesConfigManager.eCollectible_DailyLogin, dayLure);
+                                        ShowCollectible((int)SCTerrainItemSubTypes.eRestStallHConcessionType, SCCollectiblesConfigManager.eCollectible_DailyLogin, dailyLoginAmount);
                                     }
                                 }
                             }
@@ -264,29 +264,29 @@ namespace StarChef
                 
                 if (currentLevel > 6)
                 {
-                    bool state = false;
+                    bool hasBookingCounter = false;
                     
                     //check for booking & show collectibles
                     List<SCGameObject> allBookingCounterObjects = SCGameObjectManager.Instance.GetGameObjectsOfEntitySubType(SCGameEntityTypes.eSCGameEntityTypeTerrain, SCTerrainItemSubTypes.eInteriorTurquoiseDoorSubType); 
-                    List<SCGameObject> allBookingCounterObjects2 = SCGameObjectManager.Instance.GetGameObjectsOfEntitySubType(SCGameEntityTypes.eSCGameEntityTypeTerrain, SCTerrainItemSubTypes.eRestStallHConcessionType);
-                    List<SCGameObject> allBookingCounterObjects3 = SCGameObjectManager.Instance.GetGameObjectsOfEntitySubType(SCGameEntityTypes.eSCGameEntityTypeTerrain, SCTerrainItemSubTypes.eInteriorRedDoorSubType);
-                    List<SCGameObject> allBookingCounterObjects4 = SCGameObjectManager.Instance.GetGameObjectsOfEntitySubType(SCGameEntityTypes.eSCGameEntityTypeTerrain, SCTerrainItemSubTypes.eRestStallSConcessionType);
+                    List<SCGameObject> hConcessionStallObjects = SCGameObjectManager.Instance.GetGameObjectsOfEntitySubType(SCGameEntityTypes.eSCGameEntityTypeTerrain, SCTerrainItemSubTypes.eRestStallHConcessionType);
+                    List<SCGameObject> redDoorObjects = SCGameObjectManager.Instance.GetGameObjectsOfEntitySubType(SCGameEntityTypes.eSCGameEntityTypeTerrain, SCTerrainItemSubTypes.eInteriorRedDoorSubType);
+                    List<SCGameObject> sConcessionStallObjects = SCGameObjectManager.Instance.GetGameObjectsOfEntitySubType(SCGameEntityTypes.eSCGameEntityTypeTerrain, SCTerrainItemSubTypes.eRestStallSConcessionType);
                     
-                    allBookingCounterObjects.InsertRange(allBookingCounterObjects.Count, allBookingCounterObjects3);
-                    allBookingCounterObjects.InsertRange(allBookingCounterObjects.Count, allBookingCounterObjects2);
-                    allBookingCounterObjects.InsertRange(allBookingCounterObjects.Count, allBookingCounterObjects4);
+                    allBookingCounterObjects.InsertRange(allBookingCounterObjects.Count, redDoorObjects);
+                    allBookingCounterObjects.InsertRange(allBookingCounterObjects.Count, hConcessionStallObjects);
+                    allBookingCounterObjects.InsertRange(allBookingCounterObjects.Count, sConcessionStallObjects);
                     
                     if (allBookingCounterObjects.Count > 0)
                     {
-                        state = true;
+                        hasBookingCounter = true;
                     }
                     // Friend visit: the stored collectible is shown only when no booking counter
                     // exists and loading is not instant.
-                    if (!state && !isInstant) //friendvisit
+                    if (!hasBookingCounter && !isInstant) //friendvisit
                     {
-                        int visitLuref = SCUserStateManager.Instance.GetCollectibleToShowWhileFriendVisit();
+                        int friendVisitAmount = SCUserStateManager.Instance.GetCollectibleToShowWhileFriendVisit();
                         
-                        if (visitLuref != 0)
+                        if (friendVisitAmount != 0)
                         {
                             if (SCGameVariablesConfigManager.Instance().GetIsHalloweenThemeActive())
                             {
@@ -297,7 +297,7 @@ namespace StarChef
                                 {
                                     if (SCCollectiblesConfigManager.Instance().IsGiftFree(SCCollectibleTasks.eSCCollectibleFriendVisiting))
                                     {
-                                        ShowCollectible((int)SCTerrainItemSubTypes.eInteriorRedDoorSubType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)visitLuref);
+                                        ShowCollectible((int)SCTerrainItemSubTypes.eInteriorRedDoorSubType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)friendVisitAmount);
                                     }
                                 }
                                 else
@@ -307,22 +307,22 @@ namespace StarChef
                                     {
                                         if (SCCollectiblesConfigManager.Instance().IsGiftFree(SCCollectibleTasks.eSCCollectibleFriendVisiting))
                                         {
-                                            ShowCollectible((int)SCTerrainItemSubTypes.eInteriorRedDoorSubType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)visitLuref);
+                                            ShowCollectible((int)SCTerrainItemSubTypes.eInteriorRedDoorSubType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)friendVisitAmount);
                                         }
                                         else
                                         {
-                                            ShowCollectible((int)SCTerrainItemSubTypes.eRestStallSConcessionType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)visitLuref);
+                                            ShowCollectible((int)SCTerrainItemSubTypes.eRestStallSConcessionType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)friendVisitAmount);
                                         }
                                     }
                                     else
                                     {
                                         if (SCCollectiblesConfigManager.Instance().IsGiftFree(SCCollectibleTasks.eSCCollectibleFriendVisiting))
                                         {
-                                            ShowCollectible((int)SCTerrainItemSubTypes.eInteriorTurquoiseDoorSubType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)visitLuref);
+                                            ShowCollectible((int)SCTerrainItemSubTypes.eInteriorTurquoiseDoorSubType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)friendVisitAmount);
                                         }
                                         else
                                         {
-                                            ShowCollectible((int)SCTerrainItemSubTypes.eRestStallHConcessionType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)visitLuref);
+                                            ShowCollectible((int)SCTerrainItemSubTypes.eRestStallHConcessionType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)friendVisitAmount);
                                         }
                                     }
                                 }
@@ -331,7 +331,7 @@ namespace StarChef
                             {
                                 if (SCUserStateManager.Instance.CheckIsFirstVisitToBot())
                                 {
-                                    ShowCollectible((int)SCTerrainItemSubTypes.eInteriorRedDoorSubType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)visitLuref);
+                                    ShowCollectible((int)SCTerrainItemSubTypes.eInteriorRedDoorSubType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)friendVisitAmount);
                                 }
                                 else
                                 {
@@ -340,22 +340,22 @@ namespace StarChef
                                     {
                                         if (SCCollectiblesConfigManager.Instance().IsGiftFree(SCCollectibleTasks.eSCCollectibleFriendVisiting))
                                         {
-                                            ShowCollectible((int)SCTerrainItemSubTypes.eInteriorRedDoorSubType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)visitLuref);
+                                            ShowCollectible((int)SCTerrainItemSubTypes.eInteriorRedDoorSubType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)friendVisitAmount);
                                         }
                                         else
                                         {
-                                            ShowCollectible((int)SCTerrainItemSubTypes.eRestStallSConcessionType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)visitLuref);
+                                            ShowCollectible((int)SCTerrainItemSubTypes.eRestStallSConcessionType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)friendVisitAmount);
                                         }
                                     }
                                     else
                                     {
                                         if (SCCollectiblesConfigManager.Instance().IsGiftFree(SCCollectibleTasks.eSCCollectibleFriendVisiting))
                                         {
-                                            ShowCollectible((int)SCTerrainItemSubTypes.eInteriorTurquoiseDoorSubType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)visitLuref);
+                                            ShowCollectible((int)SCTerrainItemSubTypes.eInteriorTurquoiseDoorSubType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)friendVisitAmount);
                                         }
                                         else
                                         {
-                                            ShowCollectible((int)SCTerrainItemSubTypes.eRestStallHConcessionType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)visitLuref);
+                                            ShowCollectible((int)SCTerrainItemSubTypes.eRestStallHConcessionType, SCCollectiblesConfigManager.eCollectible_FriendVisiting, (uint)friendVisitAmount);
                                         }
                                     }
                                 }
@@ -392,17 +392,17 @@ namespace StarChef
                         
                         if (gameObjects.Count > 0)
                         {
-                            SCGameObject gameObject = gameObjects[0];
+                            SCGameObject chefStoreObject = gameObjects[0];
                             
                             // At level 9 or above on the player's own terrain, the camera does not
                             // move if loading is instant or the chef store is disabled. The
                             // else-if below is not reached in that case.
-                            if (gameObject != null)
+                            if (chefStoreObject != null)
                             {
-                                SCTiledGameEntity entity = (SCTiledGameEntity)gameObject.GetGameEntityRef();
+                                SCTiledGameEntity entity = (SCTiledGameEntity)chefStoreObject.GetGameEntityRef();
                                 CSize tileDimension = entity.GetDimension();
                                 CPoint posOffset = CGeometry.CPointMake(-(tileDimension.width/2), -(tileDimension.height/2));
-                                defaultMovePt = SCUtilities.AddCPoints(gameObject.GetTilePosition(), posOffset);
+                                defaultMovePt = SCUtilities.AddCPoints(chefStoreObject.GetTilePosition(), posOffset);
                             }
                         }
                         
@@ -441,14 +441,13 @@ namespace StarChef
             SCEventManager.Instance.SendVersionNumber();
             SCEventManager.Instance.SendDeviceTypeEvent();
             yield return new WaitForSeconds(durInSec);
-            // Despite the names, the first value is what the objects currently allow and the
-            // second is the stored game mode. The switch runs only when they differ, and it
-            // follows the stored mode.
-            bool nightModeActive = SCGameObjectManager.Instance.CanSwitchToNightMode();
-            bool canActivateNightMode = SCGameStateManager.Instance.IsGameModeNightActive();
-            if (nightModeActive != canActivateNightMode)
+            // The switch runs only when what the objects allow differs from the stored game
+            // mode, and it follows the stored mode.
+            bool canSwitchToNightMode = SCGameObjectManager.Instance.CanSwitchToNightMode();
+            bool isGameModeNightActive = SCGameStateManager.Instance.IsGameModeNightActive();
+            if (canSwitchToNightMode != isGameModeNightActive)
             {
-                SCGameObjectManager.Instance.SwitchToNightMode(canActivateNightMode);
+                SCGameObjectManager.Instance.SwitchToNightMode(isGameModeNightActive);
             }
             SCVideoAdManager.Instance.CheckAndShowVideoAdTVInTerrain();
             // Cloning in Update is enabled only after the steps above have run.
