@@ -92,9 +92,10 @@ namespace StarChef
                     SCEventManager.Instance.SendGetChurnDetails();
                 }
                 
-                // The threshold here is strictly above 6. Later gates use ">= 6", so level 6 gets
-                // the credit and newsletter steps but not the daily collectible or reminders.
-                if (currentLevel > 6)
+                // The threshold here is strictly above the social unlock level. Later gates use
+                // ">=", so a player at that level gets the credit and newsletter steps but not the
+                // daily collectible or reminders.
+                if (currentLevel > SCDefaults.SC_LEVEL_TO_UNLOCK_SOCIAL)
                 {
                     bool hasBookingCounter = false;
                     List<SCGameObject> allBookingCounterObjects = SCGameObjectManager.Instance.GetGameObjectsOfEntitySubType(SCGameEntityTypes.eSCGameEntityTypeTerrain, SCTerrainItemSubTypes.eInteriorTurquoiseDoorSubType); 
@@ -208,7 +209,7 @@ namespace StarChef
                 // A credit dialog is shown only for a new, non-zero credit id. A credit id equal
                 // to the last one seen is not shown again. If the dialog is not shown but a credit
                 // flag exists, the server is told to clear it, so the flag does not persist.
-                if (currentLevel >= 6 && serverDownCreditInfo.serverDownCreditId > 0 && serverDownCreditInfo.serverDownCreditId != (uint)SCUserDetailsManager.Instance.GetLastServerDownCreditId())
+                if (currentLevel >= SCDefaults.SC_LEVEL_TO_UNLOCK_SOCIAL && serverDownCreditInfo.serverDownCreditId > 0 && serverDownCreditInfo.serverDownCreditId != (uint)SCUserDetailsManager.Instance.GetLastServerDownCreditId())
                 {
                     SCUserInterfaceManager.Instance().GetUserInterfaceScene().ShowServerDownCreditDialog();
                 }
@@ -232,7 +233,7 @@ namespace StarChef
                 yield return new WaitForSeconds(durInSec);
                 
                 // News Letter Manager UI will be called after NewRecipe and Collectible dialog , as we want them to appear first and then News Letter .
-                if (currentLevel >= 6)
+                if (currentLevel >= SCDefaults.SC_LEVEL_TO_UNLOCK_SOCIAL)
                 {
                     SCNewsLetterManager.Instance.LoadNewsLettersFromServer();
                 }
@@ -262,7 +263,7 @@ namespace StarChef
                 yield return new WaitForSeconds(durInSec);
             }else{
                 
-                if (currentLevel > 6)
+                if (currentLevel > SCDefaults.SC_LEVEL_TO_UNLOCK_SOCIAL)
                 {
                     bool hasBookingCounter = false;
                     
