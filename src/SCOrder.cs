@@ -127,15 +127,15 @@ namespace StarChef
     /// </summary>
     public void UpdateOrderWithNewRecipe (uint inRecipeId)
     {
-      SCGameEntity mRecipe = SCGameEntityManager.Instance.GetGameEntity (inRecipeId);
+      SCGameEntity lNewRecipe = SCGameEntityManager.Instance.GetGameEntity (inRecipeId);
 
       for (int j = 0; j < mDeliverables.Count; j++)
       {
         if (mDeliverables[j].mCount == 0)
         {
-          SCGameEntity mOldRecipe = SCGameEntityManager.Instance.GetGameEntity (mDeliverables[j].mRecipeID);
+          SCGameEntity lOldRecipe = SCGameEntityManager.Instance.GetGameEntity (mDeliverables[j].mRecipeID);
           // Checking both station counts first keeps the [0] lookups in range.
-          if (mRecipe.GetStations().Count > 0 && mOldRecipe.GetStations().Count > 0 && mRecipe.GetStations()[0] == mOldRecipe.GetStations()[0])
+          if (lNewRecipe.GetStations().Count > 0 && lOldRecipe.GetStations().Count > 0 && lNewRecipe.GetStations()[0] == lOldRecipe.GetStations()[0])
           {
             mDeliverables[j].mRecipeID = inRecipeId;
             mDeliverables[j].mCount = 1;

@@ -172,9 +172,9 @@ namespace StarChef
                         SCUserDetailsManager.Instance.AddToGoodiesCount(extraGoodies);
                         // The animation is skipped when no interface scene is registered, but the
                         // count has already been added above.
-                        UserInterfaceScene mUserInterfaceScene = SCUserInterfaceManager.Instance().GetUserInterfaceScene();
-                        if (mUserInterfaceScene != null)
-                            mUserInterfaceScene.ShowGoodiesCollectionAnimation(extraGoodies);
+                        UserInterfaceScene userInterfaceScene = SCUserInterfaceManager.Instance().GetUserInterfaceScene();
+                        if (userInterfaceScene != null)
+                            userInterfaceScene.ShowGoodiesCollectionAnimation(extraGoodies);
                     }
 
                     SCUserDetailsManager.Instance.SetHasTappedLevelUpDialog(true);
@@ -284,10 +284,10 @@ namespace StarChef
                 mVIPStatusButton.gameObject.SetActive(false);
                 mVIPIntroDlgBtn.gameObject.SetActive(false);
                 //To manage Platnium Booster pack timer Icon
-                PlayInLuxuryBenifits mBenifits = SCUserDetailsManager.Instance.GetMysteryBoosterPackInfo();
+                PlayInLuxuryBenifits benifits = SCUserDetailsManager.Instance.GetMysteryBoosterPackInfo();
 				// The material is applied only when the benefit is both attached to the booster
 				// and active.
-				if(mBenifits.IsPILBenefitAddedToBooster() && mBenifits.IsActive())
+				if(benifits.IsPILBenefitAddedToBooster() && benifits.IsActive())
 				{
 					SCPlayInLuxuryManager.Instance().ApplyPILBenefitTextMaterialTo(mBoosterPackPanelRef.mBoosterPackPanelTimeText,PlayInLuxuryBenifitType.eEnhancedDailyBonus,SCDefaults.SC_UI_RECIPE_NAME_FONT_MATERIAL);
 				}
@@ -384,9 +384,9 @@ namespace StarChef
                     if (extraGoodies > 0)
                     {
                         SCUserDetailsManager.Instance.AddToGoodiesCount(extraGoodies);
-                        UserInterfaceScene mUserInterfaceScene = SCUserInterfaceManager.Instance().GetUserInterfaceScene();
-                        if (mUserInterfaceScene != null)
-                            mUserInterfaceScene.ShowGoodiesCollectionAnimation(extraGoodies);
+                        UserInterfaceScene userInterfaceScene = SCUserInterfaceManager.Instance().GetUserInterfaceScene();
+                        if (userInterfaceScene != null)
+                            userInterfaceScene.ShowGoodiesCollectionAnimation(extraGoodies);
                     }
 
                     SCUserDetailsManager.Instance.SetHasTappedLevelUpDialog(true);
@@ -479,17 +479,17 @@ namespace StarChef
         public void RewardLoadComplete()
         {
             ReferRewardType rewardType = ReferRewardType.eNone;
-            UserInterfaceScene mUserInterfaceScene = SCUserInterfaceManager.Instance().GetUserInterfaceScene();
+            UserInterfaceScene userInterfaceScene = SCUserInterfaceManager.Instance().GetUserInterfaceScene();
 
             if (SCReferralLinkManager.Instance().GetInstallReward() > 0)
             {
                 rewardType = ReferRewardType.eWelcome;
-                mUserInterfaceScene.ShowReferFriendRewardDialog(rewardType);
+                userInterfaceScene.ShowReferFriendRewardDialog(rewardType);
             }
             else if (SCReferralLinkManager.Instance().GetReferReward() > 0)
             {
                 rewardType = ReferRewardType.eCongrats;
-                mUserInterfaceScene.ShowReferFriendRewardDialog(rewardType);
+                userInterfaceScene.ShowReferFriendRewardDialog(rewardType);
             }
         }
         public void MakeCaterTruckBtnInvisible()
@@ -563,44 +563,44 @@ namespace StarChef
         /// </summary>
         public void ShowBottomUIAnimation()
         {
-            GameObject mSettingBtnObj = mSettingButton.gameObject;
-            GameObject mSocialBtnObj = mSocialButton.gameObject;
-            GameObject mMailToUsBtnObj = mMailToUsButton.gameObject;
-            GameObject mRedesignBtnObj = mRedesignBtn.gameObject;
-            GameObject mNewsBtnObj = mNewsLetterButton.gameObject;
-            GameObject mReferFriendBtnObj = mReferFriendButton.gameObject;
+            GameObject settingBtnObj = mSettingButton.gameObject;
+            GameObject socialBtnObj = mSocialButton.gameObject;
+            GameObject mailToUsBtnObj = mMailToUsButton.gameObject;
+            GameObject redesignBtnObj = mRedesignBtn.gameObject;
+            GameObject newsBtnObj = mNewsLetterButton.gameObject;
+            GameObject referFriendBtnObj = mReferFriendButton.gameObject;
            
             uint currentLevel = SCUserDetailsManager.Instance.GetCurrentLevelNumber();
             if (currentLevel < SCDefaults.SC_LEVEL_TO_UNLOCK_SOCIAL)
             {               
-                mSocialBtnObj.SetIsVisible(false);
-                mNewsBtnObj.SetIsVisible(false);
+                socialBtnObj.SetIsVisible(false);
+                newsBtnObj.SetIsVisible(false);
 
                 // The gap is taken from the initial positions, not the current ones, so repeated
                 // calls give the same layout.
                 float dist = Mathf.Abs(mSettingButtonInitPos.x - mRedesignBtnInitPos.x);
-                mSettingBtnObj.transform.localPosition = new Vector3(mSocialButtonInitPos.x,mSettingBtnObj.transform.localPosition.y,mSettingBtnObj.transform.localPosition.z);
-                mRedesignBtnObj.transform.localPosition = new Vector3(mSettingBtnObj.transform.localPosition.x - dist, mRedesignBtnObj.transform.localPosition.y, mRedesignBtnObj.transform.localPosition.z);
-                mMailToUsBtnObj.transform.localPosition = new Vector3(mRedesignBtnObj.transform.localPosition.x - dist, mMailToUsBtnObj.transform.localPosition.y, mMailToUsBtnObj.transform.localPosition.z);
-                mNewsBtnObj.transform.localPosition = new Vector3(mMailToUsBtnObj.transform.localPosition.x - dist, mNewsBtnObj.transform.localPosition.y, mNewsBtnObj.transform.localPosition.z);
-                mReferFriendBtnObj.transform.localPosition = new Vector3(mMailToUsBtnObj.transform.localPosition.x - dist, mReferFriendBtnObj.transform.localPosition.y, mReferFriendBtnObj.transform.localPosition.z);
+                settingBtnObj.transform.localPosition = new Vector3(mSocialButtonInitPos.x,settingBtnObj.transform.localPosition.y,settingBtnObj.transform.localPosition.z);
+                redesignBtnObj.transform.localPosition = new Vector3(settingBtnObj.transform.localPosition.x - dist, redesignBtnObj.transform.localPosition.y, redesignBtnObj.transform.localPosition.z);
+                mailToUsBtnObj.transform.localPosition = new Vector3(redesignBtnObj.transform.localPosition.x - dist, mailToUsBtnObj.transform.localPosition.y, mailToUsBtnObj.transform.localPosition.z);
+                newsBtnObj.transform.localPosition = new Vector3(mailToUsBtnObj.transform.localPosition.x - dist, newsBtnObj.transform.localPosition.y, newsBtnObj.transform.localPosition.z);
+                referFriendBtnObj.transform.localPosition = new Vector3(mailToUsBtnObj.transform.localPosition.x - dist, referFriendBtnObj.transform.localPosition.y, referFriendBtnObj.transform.localPosition.z);
 
                 mSocialRequestIcon.SetIsVisible(false);
             }
             else
             {
-                mSocialBtnObj.SetIsVisible(true);
-                mNewsBtnObj.SetIsVisible(true);
-                mSettingBtnObj.transform.localPosition = mSettingButtonInitPos;
-                mRedesignBtnObj.transform.localPosition = mRedesignBtnInitPos;
-                mMailToUsBtnObj.transform.localPosition = mMailToUsBtnInitPos;
-                mNewsBtnObj.transform.localPosition = mNewsBtnInitPos;
-                mReferFriendBtnObj.transform.localPosition = mReferFriendBtnInitPos;
+                socialBtnObj.SetIsVisible(true);
+                newsBtnObj.SetIsVisible(true);
+                settingBtnObj.transform.localPosition = mSettingButtonInitPos;
+                redesignBtnObj.transform.localPosition = mRedesignBtnInitPos;
+                mailToUsBtnObj.transform.localPosition = mMailToUsBtnInitPos;
+                newsBtnObj.transform.localPosition = mNewsBtnInitPos;
+                referFriendBtnObj.transform.localPosition = mReferFriendBtnInitPos;
             }
             // Redesign, settings and mail are shown at every level.
-            mRedesignBtnObj.SetIsVisible(true);
-            mSettingBtnObj.SetIsVisible(true);
-            mMailToUsBtnObj.SetIsVisible(true);
+            redesignBtnObj.SetIsVisible(true);
+            settingBtnObj.SetIsVisible(true);
+            mailToUsBtnObj.SetIsVisible(true);
         }
     }
 }
