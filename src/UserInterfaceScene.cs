@@ -160,10 +160,8 @@ namespace StarChef
                 // flag is set either way, so the top-up never repeats.
                 if (SCUserDetailsManager.Instance.GetHasTappedLevelUpDialog() == false)
                 {
-                    int currFilledCount = 0;
-                    currFilledCount = SCUserDetailsManager.Instance.GetGeneratedGoodiesCount();
-                    int levelUpGoodies = 0;
-                    levelUpGoodies = SCUserDetailsManager.Instance.GetMaxLimitOfGoodies(true);
+                    int currFilledCount = SCUserDetailsManager.Instance.GetGeneratedGoodiesCount();
+                    int levelUpGoodies = SCUserDetailsManager.Instance.GetMaxLimitOfGoodies(true);
 
                     int extraGoodies = (levelUpGoodies - currFilledCount);
 
@@ -374,10 +372,8 @@ namespace StarChef
                 // generated adds 6, and zero or a negative difference adds nothing.
                 if (SCUserDetailsManager.Instance.GetHasTappedLevelUpDialog() == false)
                 {
-                    int currFilledCount = 0;
-                    currFilledCount = SCUserDetailsManager.Instance.GetGeneratedGoodiesCount();
-                    int levelUpGoodies = 0;
-                    levelUpGoodies = SCUserDetailsManager.Instance.GetMaxLimitOfGoodies(true);
+                    int currFilledCount = SCUserDetailsManager.Instance.GetGeneratedGoodiesCount();
+                    int levelUpGoodies = SCUserDetailsManager.Instance.GetMaxLimitOfGoodies(true);
 
                     int extraGoodies = (levelUpGoodies - currFilledCount);
 
@@ -478,18 +474,15 @@ namespace StarChef
         /// </summary>
         public void RewardLoadComplete()
         {
-            ReferRewardType rewardType = ReferRewardType.eNone;
             UserInterfaceScene userInterfaceScene = SCUserInterfaceManager.Instance().GetUserInterfaceScene();
 
             if (SCReferralLinkManager.Instance().GetInstallReward() > 0)
             {
-                rewardType = ReferRewardType.eWelcome;
-                userInterfaceScene.ShowReferFriendRewardDialog(rewardType);
+                userInterfaceScene.ShowReferFriendRewardDialog(ReferRewardType.eWelcome);
             }
             else if (SCReferralLinkManager.Instance().GetReferReward() > 0)
             {
-                rewardType = ReferRewardType.eCongrats;
-                userInterfaceScene.ShowReferFriendRewardDialog(rewardType);
+                userInterfaceScene.ShowReferFriendRewardDialog(ReferRewardType.eCongrats);
             }
         }
         public void MakeCaterTruckBtnInvisible()
